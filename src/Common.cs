@@ -1,6 +1,5 @@
 namespace bareFTP.Gui {
     using Gtk;
-    using System;
     
     
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Stetic {
     using Gtk;
-    using System;
     
     
     /// <summary>
