@@ -1,6 +1,7 @@
 namespace bareFTP.Preferences {
-    /// <summary>
     
+    
+    /// <summary>
     /// Where saved passwords go. Only a build compiled with the constant GNOME_KEYRING has GNOME
     /// keyring support; the default build has none, so passwords stay in clear text.
     /// </summary>
