@@ -35,6 +35,20 @@ namespace BookmarkPanel.Tests {
             return null;
         }
         
+        /// <summary>
+        /// The widget in the Connection table beside "Protocol:" (column 1, row 0), or null.
+        /// </summary>
+        private static ComboBox ProtocolCombo(bookmark_gen panel) {
+            Table table = Find<Table>(panel, "table2");
+            foreach (Widget child in table.Children) {
+                Table.TableChild cell = (Table.TableChild)table[child];
+                if (cell.LeftAttach == 1 && cell.TopAttach == 0) {
+                    return (ComboBox)child;
+                }
+            }
+            return null;
+        }
+        
         private static BookmarkEntry Full() {
             BookmarkEntry entry = new BookmarkEntry();
             entry.Name = " site ";
@@ -61,14 +75,7 @@ namespace BookmarkPanel.Tests {
             Assert.Equal("General", notebook.GetTabLabelText(notebook.GetNthPage(0)));
             Assert.Equal("Advanced", notebook.GetTabLabelText(notebook.GetNthPage(1)));
             
-            Table table = Find<Table>(panel, "table2");
-            ComboBox combo = null;
-            foreach (Widget child in table.Children) {
-                Table.TableChild cell = (Table.TableChild)table[child];
-                if (cell.LeftAttach == 1 && cell.TopAttach == 0) {
-                    combo = (ComboBox)child;
-                }
-            }
+            ComboBox combo = ProtocolCombo(panel);
             Assert.NotNull(combo);
             Assert.Equal(0, combo.Active);
             Assert.Equal("FTP", combo.ActiveText);
@@ -118,12 +125,7 @@ namespace BookmarkPanel.Tests {
             Assert.True(Find<CheckButton>(panel, "cb_passive").Active);
             Assert.True(Find<CheckButton>(panel, "cb_showhiddenfiles").Active);
             Assert.True(Find<CheckButton>(panel, "cb_synced_browsing").Active);
-            Table table = Find<Table>(panel, "table2");
-            foreach (Widget child in table.Children) {
-                if (child is ComboBox) {
-                    Assert.Equal(2, ((ComboBox)child).Active);
-                }
-            }
+            Assert.Equal(2, ProtocolCombo(panel).Active);
             Assert.Equal(" host ", full.Host);
             Assert.Equal(" pw ", full.Pass);
         }
