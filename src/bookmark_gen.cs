@@ -330,18 +330,18 @@ namespace bareFTP.Gui.Preferences {
             this.frame4 = new Gtk.Frame();
             frame4.Name = "frame4";
             frame4.ShadowType = Gtk.ShadowType.None;
-            frame4.BorderWidth = ((uint)(3));
+            frame4.BorderWidth = 3;
             
             // Container child frame4.Gtk.Container+ContainerChild
             this.GtkAlignment = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment.Name = "GtkAlignment";
-            this.GtkAlignment.LeftPadding = ((uint)(12));
+            this.GtkAlignment.LeftPadding = 12;
             
             // Container child GtkAlignment.Gtk.Container+ContainerChild
             this.hbox4 = new Gtk.HBox();
             this.hbox4.Name = "hbox4";
             this.hbox4.Spacing = 6;
-            this.hbox4.BorderWidth = ((uint)(10));
+            this.hbox4.BorderWidth = 10;
 
             // Container child hbox4.Gtk.Box+BoxChild
             this.label2 = new Gtk.Label();
@@ -376,7 +376,7 @@ namespace bareFTP.Gui.Preferences {
             w7.Position = 0;
             w7.Expand = false;
             w7.Fill = false;
-            w7.Padding = ((uint)(6));
+            w7.Padding = 6;
             
             // Container child vbox3.Gtk.Box+BoxChild
             this.frame2 = new Gtk.Frame();
@@ -384,11 +384,11 @@ namespace bareFTP.Gui.Preferences {
             this.frame2.ShadowType = Gtk.ShadowType.None;
             
             // Container child frame2.Gtk.Container+ContainerChild
-            this.table2 = new Gtk.Table(((uint)(3)), ((uint)(2)), false);
+            this.table2 = new Gtk.Table(3, 2, false);
             this.table2.Name = "table2";
-            this.table2.RowSpacing = ((uint)(6));
-            this.table2.ColumnSpacing = ((uint)(6));
-            this.table2.BorderWidth = ((uint)(10));
+            this.table2.RowSpacing = 6;
+            this.table2.ColumnSpacing = 6;
+            this.table2.BorderWidth = 10;
 
             // Container child table2.Gtk.Table+TableChild
             this.entryHost = new Gtk.Entry();
@@ -401,10 +401,10 @@ namespace bareFTP.Gui.Preferences {
             // TableChild attach values are cell edges: top 1 and bottom 2 place the host entry in
             // row 1, column 1.
             Gtk.Table.TableChild w8 = ((Gtk.Table.TableChild)(this.table2[this.entryHost]));
-            w8.TopAttach = ((uint)(1));
-            w8.BottomAttach = ((uint)(2));
-            w8.LeftAttach = ((uint)(1));
-            w8.RightAttach = ((uint)(2));
+            w8.TopAttach = 1;
+            w8.BottomAttach = 2;
+            w8.LeftAttach = 1;
+            w8.RightAttach = 2;
             w8.YOptions = Gtk.AttachOptions.Fill;
 
             // Container child table2.Gtk.Table+TableChild
@@ -416,10 +416,10 @@ namespace bareFTP.Gui.Preferences {
             this.entryPort.InvisibleChar = '●';
             this.table2.Add(this.entryPort);
             Gtk.Table.TableChild w9 = ((Gtk.Table.TableChild)(this.table2[this.entryPort]));
-            w9.TopAttach = ((uint)(2));
-            w9.BottomAttach = ((uint)(3));
-            w9.LeftAttach = ((uint)(1));
-            w9.RightAttach = ((uint)(2));
+            w9.TopAttach = 2;
+            w9.BottomAttach = 3;
+            w9.LeftAttach = 1;
+            w9.RightAttach = 2;
             // Fill without Expand keeps the port entry at its seven-character width instead of
             // stretching across the column.
             w9.XOptions = Gtk.AttachOptions.Fill;
@@ -440,8 +440,8 @@ namespace bareFTP.Gui.Preferences {
             this.label4.LabelProp = Catalog.GetString("Host:");
             this.table2.Add(this.label4);
             Gtk.Table.TableChild w11 = ((Gtk.Table.TableChild)(this.table2[this.label4]));
-            w11.TopAttach = ((uint)(1));
-            w11.BottomAttach = ((uint)(2));
+            w11.TopAttach = 1;
+            w11.BottomAttach = 2;
             w11.XOptions = Gtk.AttachOptions.Fill;
             w11.YOptions = Gtk.AttachOptions.Fill;
 
@@ -451,8 +451,8 @@ namespace bareFTP.Gui.Preferences {
             this.label5.LabelProp = Catalog.GetString("Port:");
             this.table2.Add(this.label5);
             Gtk.Table.TableChild w12 = ((Gtk.Table.TableChild)(this.table2[this.label5]));
-            w12.TopAttach = ((uint)(2));
-            w12.BottomAttach = ((uint)(3));
+            w12.TopAttach = 2;
+            w12.BottomAttach = 3;
             w12.XOptions = Gtk.AttachOptions.Fill;
             w12.YOptions = Gtk.AttachOptions.Fill;
             this.frame2.Add(this.table2);
@@ -477,7 +477,7 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame3.Gtk.Container+ContainerChild
             this.GtkAlignment1 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment1.Name = "GtkAlignment1";
-            this.GtkAlignment1.LeftPadding = ((uint)(12));
+            this.GtkAlignment1.LeftPadding = 12;
             
             // Container child GtkAlignment1.Gtk.Container+ContainerChild
             this.vbox6 = new Gtk.VBox();
@@ -485,11 +485,11 @@ namespace bareFTP.Gui.Preferences {
             this.vbox6.Spacing = 6;
             
             // Container child vbox6.Gtk.Box+BoxChild
-            this.table1 = new Gtk.Table(((uint)(2)), ((uint)(2)), false);
+            this.table1 = new Gtk.Table(2, 2, false);
             this.table1.Name = "table1";
-            this.table1.RowSpacing = ((uint)(6));
-            this.table1.ColumnSpacing = ((uint)(6));
-            this.table1.BorderWidth = ((uint)(10));
+            this.table1.RowSpacing = 6;
+            this.table1.ColumnSpacing = 6;
+            this.table1.BorderWidth = 10;
 
             // Container child table1.Gtk.Table+TableChild
             this.entryPass = new Gtk.Entry();
@@ -501,10 +501,10 @@ namespace bareFTP.Gui.Preferences {
             this.entryPass.InvisibleChar = '●';
             this.table1.Add(this.entryPass);
             Gtk.Table.TableChild w16 = ((Gtk.Table.TableChild)(this.table1[this.entryPass]));
-            w16.TopAttach = ((uint)(1));
-            w16.BottomAttach = ((uint)(2));
-            w16.LeftAttach = ((uint)(1));
-            w16.RightAttach = ((uint)(2));
+            w16.TopAttach = 1;
+            w16.BottomAttach = 2;
+            w16.LeftAttach = 1;
+            w16.RightAttach = 2;
             w16.YOptions = Gtk.AttachOptions.Fill;
 
             // Container child table1.Gtk.Table+TableChild
@@ -515,8 +515,8 @@ namespace bareFTP.Gui.Preferences {
             this.entryUser.InvisibleChar = '●';
             this.table1.Add(this.entryUser);
             Gtk.Table.TableChild w17 = ((Gtk.Table.TableChild)(this.table1[this.entryUser]));
-            w17.LeftAttach = ((uint)(1));
-            w17.RightAttach = ((uint)(2));
+            w17.LeftAttach = 1;
+            w17.RightAttach = 2;
             w17.YOptions = Gtk.AttachOptions.Fill;
 
             // Container child table1.Gtk.Table+TableChild
@@ -534,8 +534,8 @@ namespace bareFTP.Gui.Preferences {
             this.label7.LabelProp = Catalog.GetString("Password:");
             this.table1.Add(this.label7);
             Gtk.Table.TableChild w19 = ((Gtk.Table.TableChild)(this.table1[this.label7]));
-            w19.TopAttach = ((uint)(1));
-            w19.BottomAttach = ((uint)(2));
+            w19.TopAttach = 1;
+            w19.BottomAttach = 2;
             w19.XOptions = Gtk.AttachOptions.Fill;
             w19.YOptions = Gtk.AttachOptions.Fill;
             this.vbox6.Add(this.table1);
@@ -585,7 +585,7 @@ namespace bareFTP.Gui.Preferences {
             this.vbox2 = new Gtk.VBox();
             this.vbox2.Name = "vbox2";
             this.vbox2.Spacing = 6;
-            this.vbox2.BorderWidth = ((uint)(5));
+            this.vbox2.BorderWidth = 5;
             
             // Container child vbox2.Gtk.Box+BoxChild
             this.frame1 = new Gtk.Frame();
@@ -595,13 +595,13 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame1.Gtk.Container+ContainerChild
             this.GtkAlignment2 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment2.Name = "GtkAlignment2";
-            this.GtkAlignment2.LeftPadding = ((uint)(12));
+            this.GtkAlignment2.LeftPadding = 12;
             
             // Container child GtkAlignment2.Gtk.Container+ContainerChild
             this.hbox1 = new Gtk.HBox();
             this.hbox1.Name = "hbox1";
             this.hbox1.Spacing = 6;
-            this.hbox1.BorderWidth = ((uint)(3));
+            this.hbox1.BorderWidth = 3;
 
             // Container child hbox1.Gtk.Box+BoxChild
             this.label9 = new Gtk.Label();
@@ -638,7 +638,7 @@ namespace bareFTP.Gui.Preferences {
             w29.Position = 0;
             w29.Expand = false;
             w29.Fill = false;
-            w29.Padding = ((uint)(5));
+            w29.Padding = 5;
             
             // Container child vbox2.Gtk.Box+BoxChild
             this.frame5 = new Gtk.Frame();
@@ -648,7 +648,7 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame5.Gtk.Container+ContainerChild
             this.GtkAlignment3 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment3.Name = "GtkAlignment3";
-            this.GtkAlignment3.LeftPadding = ((uint)(12));
+            this.GtkAlignment3.LeftPadding = 12;
             
             // Container child GtkAlignment3.Gtk.Container+ContainerChild
             this.cb_showhiddenfiles = new Gtk.CheckButton();
@@ -657,7 +657,7 @@ namespace bareFTP.Gui.Preferences {
             this.cb_showhiddenfiles.Label = Catalog.GetString("Show hidden files");
             this.cb_showhiddenfiles.DrawIndicator = true;
             this.cb_showhiddenfiles.UseUnderline = true;
-            this.cb_showhiddenfiles.BorderWidth = ((uint)(3));
+            this.cb_showhiddenfiles.BorderWidth = 3;
             this.GtkAlignment3.Add(this.cb_showhiddenfiles);
             this.frame5.Add(this.GtkAlignment3);
             
@@ -672,7 +672,7 @@ namespace bareFTP.Gui.Preferences {
             w33.Position = 1;
             w33.Expand = false;
             w33.Fill = false;
-            w33.Padding = ((uint)(5));
+            w33.Padding = 5;
             
             // Container child vbox2.Gtk.Box+BoxChild
             this.frame6 = new Gtk.Frame();
@@ -682,13 +682,13 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame6.Gtk.Container+ContainerChild
             this.GtkAlignment4 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment4.Name = "GtkAlignment4";
-            this.GtkAlignment4.LeftPadding = ((uint)(12));
+            this.GtkAlignment4.LeftPadding = 12;
             
             // Container child GtkAlignment4.Gtk.Container+ContainerChild
             this.vbox4 = new Gtk.VBox();
             this.vbox4.Name = "vbox4";
             this.vbox4.Spacing = 6;
-            this.vbox4.BorderWidth = ((uint)(3));
+            this.vbox4.BorderWidth = 3;
 
             // Container child vbox4.Gtk.Box+BoxChild
             this.cb_passive = new Gtk.CheckButton();
@@ -716,7 +716,7 @@ namespace bareFTP.Gui.Preferences {
             w37.Position = 2;
             w37.Expand = false;
             w37.Fill = false;
-            w37.Padding = ((uint)(5));
+            w37.Padding = 5;
             
             // Container child vbox2.Gtk.Box+BoxChild
             this.frame7 = new Gtk.Frame();
@@ -726,13 +726,13 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame7.Gtk.Container+ContainerChild
             this.GtkAlignment5 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment5.Name = "GtkAlignment5";
-            this.GtkAlignment5.LeftPadding = ((uint)(12));
+            this.GtkAlignment5.LeftPadding = 12;
             
             // Container child GtkAlignment5.Gtk.Container+ContainerChild
             this.vbox5 = new Gtk.VBox();
             this.vbox5.Name = "vbox5";
             this.vbox5.Spacing = 6;
-            this.vbox5.BorderWidth = ((uint)(3));
+            this.vbox5.BorderWidth = 3;
 
             // Container child vbox5.Gtk.Box+BoxChild
             this.cb_encryptdatachannel = new Gtk.CheckButton();
@@ -769,7 +769,7 @@ namespace bareFTP.Gui.Preferences {
             // Container child frame13.Gtk.Container+ContainerChild
             this.GtkAlignment13 = new Gtk.Alignment(0F, 0F, 1F, 1F);
             this.GtkAlignment13.Name = "GtkAlignment13";
-            this.GtkAlignment13.LeftPadding = ((uint)(12));
+            this.GtkAlignment13.LeftPadding = 12;
             
             // Container child GtkAlignment13.Gtk.Container+ContainerChild
             this.vbox7 = new Gtk.VBox();
@@ -777,10 +777,10 @@ namespace bareFTP.Gui.Preferences {
             this.vbox7.Spacing = 6;
 
             // Container child vbox7.Gtk.Box+BoxChild
-            this.table3 = new Gtk.Table(((uint)(2)), ((uint)(2)), false);
+            this.table3 = new Gtk.Table(2, 2, false);
             this.table3.Name = "table3";
-            this.table3.RowSpacing = ((uint)(6));
-            this.table3.ColumnSpacing = ((uint)(6));
+            this.table3.RowSpacing = 6;
+            this.table3.ColumnSpacing = 6;
 
             // Container child table3.Gtk.Table+TableChild
             this.entryLocalPath = new Gtk.Entry();
@@ -790,10 +790,10 @@ namespace bareFTP.Gui.Preferences {
             this.entryLocalPath.InvisibleChar = '●';
             this.table3.Add(this.entryLocalPath);
             Gtk.Table.TableChild w42 = ((Gtk.Table.TableChild)(this.table3[this.entryLocalPath]));
-            w42.TopAttach = ((uint)(1));
-            w42.BottomAttach = ((uint)(2));
-            w42.LeftAttach = ((uint)(1));
-            w42.RightAttach = ((uint)(2));
+            w42.TopAttach = 1;
+            w42.BottomAttach = 2;
+            w42.LeftAttach = 1;
+            w42.RightAttach = 2;
             w42.YOptions = Gtk.AttachOptions.Fill;
 
             // Container child table3.Gtk.Table+TableChild
@@ -804,8 +804,8 @@ namespace bareFTP.Gui.Preferences {
             this.entryRemotePath.InvisibleChar = '●';
             this.table3.Add(this.entryRemotePath);
             Gtk.Table.TableChild w43 = ((Gtk.Table.TableChild)(this.table3[this.entryRemotePath]));
-            w43.LeftAttach = ((uint)(1));
-            w43.RightAttach = ((uint)(2));
+            w43.LeftAttach = 1;
+            w43.RightAttach = 2;
             w43.YOptions = Gtk.AttachOptions.Fill;
 
             // Container child table3.Gtk.Table+TableChild
@@ -814,8 +814,8 @@ namespace bareFTP.Gui.Preferences {
             this.label11.LabelProp = Catalog.GetString("Local path");
             this.table3.Add(this.label11);
             Gtk.Table.TableChild w44 = ((Gtk.Table.TableChild)(this.table3[this.label11]));
-            w44.TopAttach = ((uint)(1));
-            w44.BottomAttach = ((uint)(2));
+            w44.TopAttach = 1;
+            w44.BottomAttach = 2;
             w44.XOptions = Gtk.AttachOptions.Fill;
             w44.YOptions = Gtk.AttachOptions.Fill;
 
@@ -873,7 +873,7 @@ namespace bareFTP.Gui.Preferences {
             this.Add(this.notebook1);
             // This shows the notebook and everything inside it, which the constructor relies on
             // before it adds the combo box.
-            if ((this.Child != null)) {
+            if (this.Child != null) {
                 this.Child.ShowAll();
             }
             // Only the panel itself is hidden; its children stay shown, so a single Show by the
